@@ -14,6 +14,6 @@ namespace PrireNor.PM.BPMN
     /// Looks up a contained element by its identifier, given either as a string or as an object.
     /// </summary>
     GraphicalElement GetGraphicalElement(string id);
-    GraphicalElement GetGraphicalElement(object id);
+    GraphicalElement GetGraphicalElement(Object id);
   }
 }

@@ -133,7 +133,7 @@ namespace PrireNor.PM.BPMN
         /// Clones this instance.
         /// </summary>
         /// <returns></returns>
-        public Object Clone()
+        public object Clone()
         {
             return new MultiInstanceLoop(this);
         }

@@ -125,19 +125,19 @@ namespace PrireNor.PM.BPMN {
         /// </summary>
         public bool ExistGraphicalElement(Object id) {
             foreach (GraphicalElement child in this.ProcessRef.GraphicalElements) {
-                if (child.CompareTo(id) == 0) {
+                if (child.Id.CompareTo(id) == 0) {
                     return true;
                 }
             }
             
             foreach (Lane lane in this.Lanes) {
-                if (lane.CompareTo(id) == 0) {
+                if (lane.Id.CompareTo(id) == 0) {
                     return true;
                 }
             }
 
             foreach (Milestone milestone in this.Milestones) {
-                if (milestone.CompareTo(id) == 0) {
+                if (milestone.Id.CompareTo(id) == 0) {
                     return true;
                 }
             }

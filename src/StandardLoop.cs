@@ -118,7 +118,7 @@ namespace PrireNor.PM.BPMN
         /// Clones this instance.
         /// </summary>
         /// <returns></returns>
-        public Object Clone()
+        public object Clone()
         {
             return new StandardLoop(this);
         }
