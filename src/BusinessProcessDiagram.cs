@@ -21,8 +21,7 @@ namespace PrireNor.PM.BPMN
         QueryLanguage queryLanguage;
         DateTime creationDate;
         /// <summary>
-        /// One entry per modification. CopyFrom shares this list with the source rather than
-        /// copying it, so adding a date to a copy also adds it to the original.
+        /// One entry per modification. CopyFrom copies the dates into this diagram's own list.
         /// </summary>
         List<DateTime> modificationDate;
         List<Pool> pools;
@@ -393,7 +392,7 @@ namespace PrireNor.PM.BPMN
         public GraphicalElement GetElementRecursive(Object elementId)
         {
             // Like GetElement(Object, ref Pool), but it descends through embedded sub-processes at
-            // any depth and skips milestones.
+            // any depth.
             foreach (Pool pool in Pools)
             {
                 if (pool.Id.CompareTo(elementId) == 0)
@@ -405,6 +404,13 @@ namespace PrireNor.PM.BPMN
                     if (lane.Id.CompareTo(elementId) == 0)
                     {
                         return lane;
+                    }
+                }
+                foreach (Milestone milestone in pool.Milestones)
+                {
+                    if (milestone.Id.CompareTo(elementId) == 0)
+                    {
+                        return milestone;
                     }
                 }
                 GraphicalElement ge = GetElement(pool.ProcessRef.GraphicalElements, elementId, true);
@@ -665,11 +671,14 @@ namespace PrireNor.PM.BPMN
             {
                 foreach (GraphicalElement ge in pool.ProcessRef.GraphicalElements)
                 {
-                    // With recursive false, this loop adds nothing and the result is always empty.
-                    if (recursive && ge is EmbeddedSubProcess)
+                    // Each top-level one is added; with recursive, its descendants follow it.
+                    if (ge is EmbeddedSubProcess)
                     {
                         retorno.Add((EmbeddedSubProcess)ge);
-                        ((EmbeddedSubProcess)ge).GetEmbeddedSubProcesses(retorno);
+                        if (recursive)
+                        {
+                            ((EmbeddedSubProcess)ge).GetEmbeddedSubProcesses(retorno);
+                        }
                     }
                 }
             }
@@ -732,7 +741,7 @@ namespace PrireNor.PM.BPMN
                 language = t.language;
                 queryLanguage = t.queryLanguage;
                 creationDate = t.creationDate;
-                modificationDate = t.modificationDate;
+                modificationDate = new List<DateTime>(t.ModificationDate);
                 creationVersion = t.creationVersion;
                 onlyOneProcess = t.onlyOneProcess;
             }

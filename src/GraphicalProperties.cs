@@ -65,8 +65,7 @@ namespace PrireNor.PM.BPMN {
         }
 
         /// <summary>
-        /// Formatting is copied by reference, so afterwards both objects share and edit the same
-        /// Formatting instance.
+        /// Formatting is cloned, so afterwards each object edits its own Formatting instance.
         /// </summary>
         public void CopyValues(GraphicalProperties obj) {
             this.X = obj.X;
@@ -78,7 +77,7 @@ namespace PrireNor.PM.BPMN {
             this.Expanded = obj.Expanded;
             this.ExpandedWidth = obj.ExpandedWidth;
             this.ExpandedHeight = obj.ExpandedHeight;
-            this.Formatting = obj.Formatting;
+            this.Formatting = (Formatting)obj.Formatting.Clone();
         }
 
         public bool IsPointInRectangle(PointF point) {

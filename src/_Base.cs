@@ -540,20 +540,9 @@ namespace PrireNor.PM.BPMN {
             : base(prototype) {
         }
 
-        private string documentation;
-
         #region Propiedades
 
         public abstract EventDetailType EventDetailType { get; }
-
-        public string Documentation {
-            get {
-                return documentation;
-            }
-            set {
-                documentation = value;
-            }
-        }
         #endregion Propiedades
     }
     [Serializable]
