@@ -122,8 +122,8 @@ namespace PrireNor.PM.BPMN
         // Fix all of the copied Trigger objects to have the same name
         foreach (EventDetail ed in this.Trigger)
         {
-          // Runs after cloning, so only the copies are renamed; a Signal detail's SignalRef must
-          // not be null here or the cast line throws.
+          // Runs after cloning. A Link detail is the copy's own, but a Signal detail's clone shares
+          // the source's Signal (see SignalEventDetail.CopyFrom), so the source's signal is renamed too.
           if (ed.EventDetailType == EventDetailType.Signal)
           {
             ((SignalEventDetail)ed).SignalRef.Name = this.Name;
