@@ -20,9 +20,8 @@ namespace PrireNor.PM.BPMN {
         private bool boundaryVisible = true;
 
         /// <summary>
-        /// The prototype constructor passes the prototype to the base; per-class fields of this
-        /// type are not copied here, so they take their initialisers unless a base constructor
-        /// copies them.
+        /// The prototype constructor passes the prototype to the base, whose call to CopyFrom
+        /// copies this type's fields as well.
         /// </summary>
         public Pool() : base() { }
         public Pool(Pool prototype) : base(prototype) { }
@@ -169,15 +168,20 @@ namespace PrireNor.PM.BPMN {
         #region ICopiable Members
 
         /// <summary>
-        /// Lanes and milestones are rebuilt from clones only when the counts differ; with equal
-        /// counts, items are paired by position and copied only where the Ids match, so same-count
-        /// lists in a different order are left unchanged.
+        /// The process content is copied into this pool's process. Lanes and milestones are rebuilt
+        /// from clones only when the counts differ; with equal counts, items are paired by position
+        /// and copied only where the Ids match, so same-count lists in a different order are left
+        /// unchanged.
         /// </summary>
         public override void CopyFrom(object obj) {
             base.CopyFrom(obj);
             Pool pool = obj as Pool;
             if (pool != null) {
                 this.participantRef = pool.participantRef;
+                this.mainPool = pool.mainPool;
+                this.boundaryVisible = pool.boundaryVisible;
+                // The process is copied into this pool's own one, whose elements are clones.
+                this.ProcessRef.CopyFrom(pool.ProcessRef);
                 if (this.Lanes.Count != pool.Lanes.Count) {
                     this.Lanes.Clear();
                     foreach (Lane lane in pool.Lanes) {

@@ -75,8 +75,10 @@ namespace PrireNor.PM.BPMN.Tests {
         }
 
         [Fact]
-        public void ClonedPoolOwnsItsLanesAndMilestones() {
+        public void ClonedPoolOwnsItsProcessLanesAndMilestones() {
             SampleDiagram s = new SampleDiagram();
+            s.Orders.MainPool = true;
+            s.Orders.BoundaryVisible = false;
 
             Pool copy = (Pool)s.Orders.Clone();
 
@@ -86,6 +88,11 @@ namespace PrireNor.PM.BPMN.Tests {
             Assert.Same(copy, lane.ParentPool);
             Assert.Same(copy, milestone.ParentPool);
             Assert.Same(s.Orders, s.Lane.ParentPool);
+            Assert.True(copy.MainPool);
+            Assert.False(copy.BoundaryVisible);
+            Assert.Equal("Orders", copy.ProcessRef.Name);
+            Assert.Equal(4, copy.ProcessRef.GraphicalElements.Count);
+            Assert.NotSame(s.Take, copy.ProcessRef.GraphicalElements[0]);
         }
 
         [Fact]
