@@ -3,10 +3,11 @@ namespace PrireNor.PM.BPMN
   // An enumeration of the EventTypes.
   public enum EventType
   {
+    Start, End,
     /// <summary>
     /// IntermediateEvent reports Intermediate.
     /// </summary>
-    Start, End, Intermediate,
+    Intermediate,
   }
 
   // An enumeration of the EventDetails.

@@ -3,10 +3,10 @@ namespace PrireNor.PM.BPMN
   // An enumeration of the SubProcessTypes.
   public enum SubProcessType
   {
+    Embedded,
     /// <summary>
     /// ReusableSubProcess reports Reusable.
     /// </summary>
-    Embedded,
     Reusable,
     Reference,
   }
