@@ -371,12 +371,9 @@ namespace PrireNor.PM.BPMN
             // Shallow: only the top level of each pool's process. Children of sub-processes are
             // left out.
             List<GraphicalElement> retorno = new List<GraphicalElement>();
-            Process p;
-
             foreach (Pool pool in Pools)
             {
-                p = pool.ProcessRef;
-                foreach (GraphicalElement g in p.GraphicalElements)
+                foreach (GraphicalElement g in pool.ProcessRef.GraphicalElements)
                 {
                     retorno.Add(g);
                 }
